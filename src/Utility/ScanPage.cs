@@ -248,7 +248,7 @@ namespace ScanCRNet.Utility
             // ScanComp carries the error.
             result = Csd.ParGet(ParMicr, ref parMicr);
 
-            if (result != Csd.CEI_OK) // MICRパラメータの取得が失敗した場合
+            if (result != Csd.CODE.OK) // MICRパラメータの取得が失敗した場合
             {
                 resultEx = new CsdScanException(ScanUtility.GetErrorMsg(result));
                 ScanState error = new ScanState(null, resultEx, asyncOp);
@@ -257,7 +257,7 @@ namespace ScanCRNet.Utility
             }
             // スキャン開始処理
             result = Csd.StartScan();
-            if (result != Csd.CEI_OK) // Csd.StartScanが失敗した場合
+            if (result != Csd.CODE.OK) // Csd.StartScanが失敗した場合
             {
                 resultEx = new CsdScanException(ScanUtility.GetErrorMsg(result));
                 return;
@@ -283,7 +283,7 @@ namespace ScanCRNet.Utility
             int count = 1;
 
             // 媒体のスキャンを行うループ
-            while ((result = Csd.ReadPage(ref ceiimg)) == Csd.CEI_OK)
+            while ((result = Csd.ReadPage(ref ceiimg)) == Csd.CODE.OK)
             {
                 // File and compression types depend on the bit depth and samples per pixel of each
                 // side.
@@ -371,7 +371,7 @@ namespace ScanCRNet.Utility
             }
 
             // The loop exits only on a non-OK result. Anything other than ScanEoj is an error.
-            if ((result != Csd.CEI_OK) && (result != ScanEoj))
+            if ((result != Csd.CODE.OK) && (result != ScanEoj))
             {
                 resultEx = new CsdScanException(ScanUtility.GetErrorMsg(result));
                 ScanState error = new ScanState(null, resultEx, asyncOp);

@@ -184,7 +184,7 @@ namespace ScanCRNet.Utility
             if (this._ceiImg.lpImage != IntPtr.Zero)
             {
                 Int32 result = ScanCRNet.Base.UnsafeNativeMethods.ReleaseImage(ref this._ceiImg);
-                if (result != Csd.CEI_OK)
+                if (result != Csd.CODE.OK)
                 {
                     return false;
                 }
@@ -256,7 +256,7 @@ namespace ScanCRNet.Utility
             if (this.isSavedToTemp)
             {
                 int result = Csd.LoadImage(ref this._ceiImg, this.tempFileNm, 0, this.fileType);
-                if (result != Csd.CEI_OK) return false;
+                if (result != Csd.CODE.OK) return false;
                 return true;
             }
             return false;
