@@ -87,14 +87,14 @@ namespace ScanCRNet.Utility
             // Windows gets the x86 Program Files folder.
             string newPath = pFile + "\\" + dirName;
             // 現在のパスを取得
-            string path = Environment.GetEnvironmentVariable("path", EnvironmentVariableTarget.Process);
+            string path = Environment.GetEnvironmentVariable("PATH", EnvironmentVariableTarget.Process);
             // A substring check prevents the same folder being appended again on repeated calls.
             if (!path.Contains(newPath))
             {
                 path = path + ";" + newPath;
                 // Only the process PATH changes. User and system PATH are untouched, and the
                 // change ends with the process.
-                Environment.SetEnvironmentVariable("path", path, EnvironmentVariableTarget.Process);
+                Environment.SetEnvironmentVariable("PATH", path, EnvironmentVariableTarget.Process);
             }
         } // SetEnvironment
     }
