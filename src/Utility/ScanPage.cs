@@ -260,6 +260,8 @@ namespace ScanCRNet.Utility
             if (result != Csd.CODE.OK) // Csd.StartScanが失敗した場合
             {
                 resultEx = new CsdScanException(ScanUtility.GetErrorMsg(result));
+                ScanState error = new ScanState(null, resultEx, asyncOp);
+                CompletionMethod(error);
                 return;
             }
 
