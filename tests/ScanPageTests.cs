@@ -117,11 +117,16 @@ namespace ScanCRNet.Tests
             ScannedItemSide front = items[0].ItemFront;
             Assert.False(front.LoadFromTemp());
 
-            string[] before = Directory.GetFiles(Path.GetTempPath());
-            Assert.True(items[0].SaveToTemp());
+            // The one new temp file that holds the page after a save.
+            Func<Func<bool>, string> savedFile = save =>
+            {
+                string[] before = Directory.GetFiles(Path.GetTempPath());
+                Assert.True(save());
+                return Directory.GetFiles(Path.GetTempPath()).Except(before)
+                    .Single(file => File.ReadAllBytes(file).SequenceEqual(page));
+            };
+            string temp = savedFile(items[0].SaveToTemp);
             Assert.Equal(IntPtr.Zero, front.CeiImg.lpImage);
-            string temp = Directory.GetFiles(Path.GetTempPath()).Except(before)
-                .Single(file => File.ReadAllBytes(file).SequenceEqual(page));
 
             Assert.True(items[0].LoadFromTemp());
             byte[] loaded = new byte[(int)front.CeiImg.tImageSize];
@@ -132,9 +137,7 @@ namespace ScanCRNet.Tests
             Assert.False(File.Exists(temp));
             Assert.False(front.LoadFromTemp());
 
-            before = Directory.GetFiles(Path.GetTempPath());
-            Assert.True(front.SaveToTemp());
-            temp = Directory.GetFiles(Path.GetTempPath()).Except(before).Single(file => File.ReadAllBytes(file).SequenceEqual(page));
+            temp = savedFile(front.SaveToTemp);
             items[0].Dispose();
             Assert.False(File.Exists(temp));
         }
