@@ -33,9 +33,14 @@ namespace ScanCRNet.Utility
                 long len = (long)info.tImageSize;
                 using (UnmanagedMemoryStream ums = new UnmanagedMemoryStream(ptr, len, len, FileAccess.Read))
                 {
+                    // GDI+ reads the stream for as long as the image lives, so the image gets a
+                    // managed copy that stays open and outlives the native buffer.
+                    MemoryStream ms = new MemoryStream();
+                    ums.CopyTo(ms);
+                    ms.Position = 0;
                     // Decoding is delegated so that any decode failure comes back as a
                     // CsdScanException.
-                    img = StreamToImg(ums);
+                    img = StreamToImg(ms);
                     ums.Close();
                 }
             }
@@ -46,7 +51,7 @@ namespace ScanCRNet.Utility
         /// <summary>
         /// ピンポイントな例外処理
         /// </summary>
-        private static Image StreamToImg(UnmanagedMemoryStream readStream)
+        private static Image StreamToImg(Stream readStream)
         {
             try
             {
