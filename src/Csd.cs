@@ -357,6 +357,8 @@ namespace ScanCRNet
                 int result = CompImage(ref img, ref file);
                 // Finally use Image type and change image data to raster. Then use image for .NET.
                 scannedImage = ImageControl.ToImage(img);
+                // The Image holds its own copy, so the driver's buffer is released here.
+                ReleaseImage(ref img);
             }
 
             // The driver's read code is returned, not the compression result, so callers decide

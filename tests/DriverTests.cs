@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
@@ -117,6 +118,37 @@ namespace ScanCRNet.Tests
             Assert.Equal(Csd.CODE.OK, Csd.StartScan());
             Assert.Equal(Csd.CODE.OK, Csd.StopScan());
             Assert.Equal(Csd.CODE.NOPAPER, Csd.ReadPage(out image));
+
+            // The driver's buffer of a page (here about 1 MB) is released once the Image is made.
+            string page = Path.Combine(TestImages.Feeder(), "page1.bmp");
+            using (Bitmap bitmap = new Bitmap(600, 600))
+            {
+                bitmap.Save(page, ImageFormat.Bmp);
+            }
+            Assert.Equal(Csd.CODE.OK, Csd.StartScan());
+            long before = NativeBytesInUse();
+            Assert.Equal(Csd.CODE.OK, Csd.ReadPage(out image));
+            image.Dispose();
+            Assert.InRange(NativeBytesInUse() - before, long.MinValue, new FileInfo(page).Length / 2);
+        }
+
+        [StructLayout(LayoutKind.Sequential)]
+        private struct MallInfo2
+        {
+            public UIntPtr arena, ordblks, smblks, hblks, hblkhd, usmblks, fsmblks, uordblks, fordblks, keepcost;
+        }
+
+        [DllImport("libc.so.6")]
+        private static extern MallInfo2 mallinfo2();
+
+        /// <summary>
+        /// The bytes that the C heap has handed out and not yet taken back (in chunks and in
+        /// mapped blocks).
+        /// </summary>
+        private static long NativeBytesInUse()
+        {
+            MallInfo2 info = mallinfo2();
+            return (long)(ulong)info.uordblks + (long)(ulong)info.hblkhd;
         }
 
         [Fact]
