@@ -4,11 +4,10 @@
  */
 #include <string.h>
 
-/* kernel32.dll RtlMoveMemory: a real memory move; non-zero on success. */
-int RtlMoveMemory(void *destination, const void *source, int length)
+/* kernel32.dll RtlMoveMemory: a real memory move; it returns nothing. */
+void RtlMoveMemory(void *destination, const void *source, int length)
 {
     memmove(destination, source, (size_t)length);
-    return 1;
 }
 
 /* user32.dll GetActiveWindow: no native window is active on this host. */

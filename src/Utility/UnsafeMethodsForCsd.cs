@@ -16,9 +16,10 @@ namespace ScanCRNet.Utility
         /// <returns>not zero if successed.</returns>
         public static int CopyMemory(IntPtr lpDst, IntPtr lpSrc, int len)
         {
-            // A non-zero result means success, not zero. Both pointers must cover at least len
-            // bytes.
-            return UnsafeMethodsForCsdBase.CopyMemory(lpDst, lpSrc, len);
+            // RtlMoveMemory returns nothing and has no failure result, so a copy that returns is
+            // reported as success (non-zero). Both pointers must cover at least len bytes.
+            UnsafeMethodsForCsdBase.CopyMemory(lpDst, lpSrc, len);
+            return 1;
         }
 
         /// <summary>

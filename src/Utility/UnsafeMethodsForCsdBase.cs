@@ -20,7 +20,7 @@ namespace ScanCRNet.Utility
         /// <param name="lpSrc">The source address.</param>
         /// <param name="len">The number of bytes to copy.</param>
         [DllImport("kernel32.dll", EntryPoint = "RtlMoveMemory")]
-        internal static extern int CopyMemory(IntPtr lpDst, IntPtr lpSrc, int len);
+        internal static extern void CopyMemory(IntPtr lpDst, IntPtr lpSrc, int len);
 
         /// <summary>
         /// Gets the active window.
