@@ -305,6 +305,8 @@ namespace ScanCRNet.Utility
                     result = Csd.CompImage(ref ceiimg, ref fileInfo);
                 }
                 catch (System.Exception e) { throw e; }
+                // A failed compression ends the run, and ScanComp carries its error.
+                if (result != Csd.CODE.OK) break;
 
                 // Worked example for duplex: the first side has jsideNum 1 and is the front, after
                 // which jsideNum becomes 2. The next side has 2 == 2 and is the back.
