@@ -9,8 +9,9 @@ namespace ScanCRNet.Utility
     public class OnePageCompletedEventArgs : System.EventArgs
     {
         /// <summary>
-        /// This is a finished item: both sides in duplex mode, or one side in simplex mode. The
-        /// worker keeps no reference to it.
+        /// This is a finished item: both sides in duplex mode, or one side in simplex mode (or in
+        /// duplex mode when the run ended before the back side). The worker keeps no reference to
+        /// it.
         /// </summary>
         private ScannedItemPair _pair;
         /// <summary>

@@ -226,6 +226,14 @@ namespace ScanCRNet.Utility
 
             ScanCompletedEventArgs completionArgs = new ScanCompletedEventArgs(ex, canceled, asyncOp.UserSuppliedState);
 
+            // A duplex run that ended after a front side hands that item on before its end.
+            if (state.pair != null)
+            {
+                OnePageCompletedEventArgs endArgs = new OnePageCompletedEventArgs();
+                endArgs.Pair = state.pair;
+                asyncOp.Post(this.onOnePageCompleteDelegate, endArgs);
+            }
+
             // PostOperationCompleted ends the AsyncOperation. No Post may follow it, so this must
             // run last and at most once per run.
             asyncOp.PostOperationCompleted(this.onCompletedDelegate, completionArgs);
@@ -378,7 +386,7 @@ namespace ScanCRNet.Utility
             if ((result != Csd.CODE.OK) && (result != ScanEoj))
             {
                 resultEx = new CsdScanException(ScanUtility.GetErrorMsg(result));
-                ScanState error = new ScanState(null, resultEx, asyncOp);
+                ScanState error = new ScanState(scanPagePair, resultEx, asyncOp);
                 CompletionMethod(error);
                 return;
             }
