@@ -130,7 +130,7 @@ namespace ScanCRNet.Utility
 
         private void SetIsOutLog()
         {
-            // The opened key is never disposed. If the key is missing or has no values, IsOut
+            // The opened key is closed once read. If the key is missing or has no values, IsOut
             // stays false.
             RegistryKey curReg = Registry.CurrentUser.OpenSubKey(this.LogPathKey);
             //サブキーが存在している場合
@@ -147,6 +147,10 @@ namespace ScanCRNet.Utility
                 {
                     this.IsOut = false;
                 }
+            }
+            if (curReg != null)
+            {
+                curReg.Close();
             }
         }
         /// <summary>
