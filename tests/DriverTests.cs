@@ -119,7 +119,7 @@ namespace ScanCRNet.Tests
             Assert.Equal(Csd.CODE.OK, Csd.StopScan());
             Assert.Equal(Csd.CODE.NOPAPER, Csd.ReadPage(out image));
 
-            // The driver's buffer of a page (here about 1 MB) is released once the Image is made.
+            // The driver's buffer of a page (here about 1.4 MB) is released once the Image is made.
             string page = Path.Combine(TestImages.Feeder(), "page1.bmp");
             using (Bitmap bitmap = new Bitmap(600, 600))
             {
