@@ -74,23 +74,6 @@ namespace ScanCRNet.Utility
         /// The delegate's BeginInvoke runs ScanWorker on a thread-pool thread.
         /// </summary>
         private delegate void WorkerEventHandler(AsyncOperation asyncOp);
-
-        /// <summary>
-        /// These are driver parameter and character-field IDs passed to ParGet and GetCharacter.
-        /// ScanEoj is the read result that ends a run normally.
-        /// </summary>
-        private const int ParMicr = 198;
-        private const int ParOutSide = 3;
-        private const int OutSideBoth = 1;
-        private const int BinaryFileType = 1;
-        private const int BinaryCompType = 3;
-        private const int OtherFileType = 2;
-        private const int OtherCompType = 4;
-        private const int OcrCharacterId = 217;
-        private const int OcrModeId = 216;
-        private const int MicrCharacterId = 132;
-        private const int MicrModeId = 133;
-        private const int ScanEoj = 6;
         #endregion
         #region コンストラクタ
         /// <summary>
@@ -250,13 +233,13 @@ namespace ScanCRNet.Utility
             int result;
             CsdScanException resultEx;
 
-            // MICRが使用できるか取得
-            int parMicr = -1;
-            // If the MICR parameter cannot be read, the run ends before scanning starts and
+            // フィーダに媒体があるか取得
+            int feederLoaded = -1;
+            // If the feeder state cannot be read, the run ends before scanning starts and
             // ScanComp carries the error.
-            result = Csd.ParGet(ParMicr, ref parMicr);
+            result = Csd.ParGet(CSDP.FEEDER_LOADED, ref feederLoaded);
 
-            if (result != Csd.CODE.OK) // MICRパラメータの取得が失敗した場合
+            if (result != Csd.CODE.OK) // フィーダパラメータの取得が失敗した場合
             {
                 resultEx = new CsdScanException(ScanUtility.GetErrorMsg(result));
                 ScanState error = new ScanState(null, resultEx, asyncOp);
@@ -280,14 +263,14 @@ namespace ScanCRNet.Utility
             fileInfo.cbSize = ScanUtility.GetUnmanagedSize(fileInfo);
             int iScanSide = -1;
             // If ParGet fails, iScanSide stays -1 and the run is treated as single-sided.
-            Csd.ParGet(ParOutSide, ref iScanSide);
+            Csd.ParGet(CSDP.FEEDER, ref iScanSide);
             ScannedItemPair scanPagePair = null;
             ScannedItemSide scanPageSide = null;
 
             int jsideNum = 1;
             // jsideTotal is 2 for duplex and 1 otherwise.
-            int jsideTotal = iScanSide.Equals(OutSideBoth) ? 2 : 1;
-            bool isScanTwoSide = iScanSide.Equals(OutSideBoth); // 両面スキャンのとき
+            int jsideTotal = iScanSide.Equals(Csd.FEEDER.DUPLEX) ? 2 : 1;
+            bool isScanTwoSide = iScanSide.Equals(Csd.FEEDER.DUPLEX); // 両面スキャンのとき
             bool isPageFront = true;
             // count holds the next PageCount. It stays 1 if no front side was read during the run.
             int count = 1;
@@ -299,13 +282,13 @@ namespace ScanCRNet.Utility
                 // side.
                 if (ScanUtility.GetScanMode(ceiimg.lBps, ceiimg.lSpp) == "binary")
                 {
-                    fileInfo.nFileType = BinaryFileType;
-                    fileInfo.nCompType = BinaryCompType;
+                    fileInfo.nFileType = Csd.IMGTYPE.TIFF;
+                    fileInfo.nCompType = Csd.COMP.MMR;
                 }
                 else
                 {
-                    fileInfo.nFileType = OtherFileType;
-                    fileInfo.nCompType = OtherCompType;
+                    fileInfo.nFileType = Csd.IMGTYPE.JPEG;
+                    fileInfo.nCompType = Csd.COMP.JPEG;
                 }
                 fileInfo.nJpegQuality = 75;
                 try
@@ -332,7 +315,7 @@ namespace ScanCRNet.Utility
                 // struct copy pointing at its own buffer.
                 scanPageSide.CeiImg = ceiimg;
                 scanPageSide.ImgResult = ImageControl.ToImage(ceiimg);
-                scanPageSide.StrOcr = ScanUtility.GetCharacter(OcrCharacterId, OcrModeId);
+                scanPageSide.StrOcr = ScanUtility.GetCharacter(CSDP.OCRDATALEN, CSDP.OCRDATA);
                 scanPageSide.StartTime = DateTime.Now;
                 scanPageSide.IqaInfo = ScanUtility.GetIQAInfo();
 
@@ -342,7 +325,7 @@ namespace ScanCRNet.Utility
                     // is stored.
                     scanPagePair.PageCount = count++;
                     jsideNum++;
-                    scanPagePair.MicrString = ScanUtility.GetCharacter(MicrCharacterId, MicrModeId);
+                    scanPagePair.MicrString = ScanUtility.GetCharacter(CSDP.MICRDATALEN, CSDP.MICRDATA);
                     scanPagePair.ItemFront = scanPageSide;
                 }
                 else
@@ -382,8 +365,8 @@ namespace ScanCRNet.Utility
                 }
             }
 
-            // The loop exits only on a non-OK result. Anything other than ScanEoj is an error.
-            if ((result != Csd.CODE.OK) && (result != ScanEoj))
+            // The loop exits only on a non-OK result. Anything other than NOPAPER is an error.
+            if ((result != Csd.CODE.OK) && (result != Csd.CODE.NOPAPER))
             {
                 resultEx = new CsdScanException(ScanUtility.GetErrorMsg(result));
                 ScanState error = new ScanState(scanPagePair, resultEx, asyncOp);
@@ -394,10 +377,10 @@ namespace ScanCRNet.Utility
             // CEIERR_EOJは通常エラーとは異なり、データを読み取れなかった時に発行される
             // ３段目ジャムを起こしたデータに関しては読み取れないこともあるので
             // 無視出来る際はややこしい処理せずにただ出す
-            if ((result == ScanEoj) &&
+            if ((result == Csd.CODE.NOPAPER) &&
                 (count == 1))
             {
-                // ScanEoj with count still at 1 means no front side was read, and this is reported
+                // NOPAPER with count still at 1 means no front side was read, and this is reported
                 // as an error.
                 resultEx = new CsdScanException(ScanUtility.GetErrorMsg(result));
                 ScanState error = new ScanState(null, resultEx, asyncOp);
