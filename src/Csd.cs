@@ -338,19 +338,15 @@ namespace ScanCRNet
                  * good to transfer the Raster image to .Net. (1YR - 1CM02652.)
                  */
                 // Getting scanned image bps
-                if (ScanUtility.GetScanMode(img.lBps, img.lSpp) == "binary")
+                if (ScanUtility.GetScanMode(img.lBps, img.lSpp) == ScanUtility.ModeType.binary)
                 {
-                    // Binary pages are stored as type 1 (IMGTYPE.TIFF) with compression 3
-                    // (COMP.MMR).
-                    file.nFileType = 1;
-                    file.nCompType = 3;
+                    file.nFileType = IMGTYPE.TIFF;
+                    file.nCompType = COMP.MMR;
                 }
                 else
                 {
-                    // Any other scan mode is stored as type 2 (IMGTYPE.JPEG) with compression 4
-                    // (COMP.JPEG).
-                    file.nFileType = 2;
-                    file.nCompType = 4;
+                    file.nFileType = IMGTYPE.JPEG;
+                    file.nCompType = COMP.JPEG;
                 }
 
                 // Compress using CrorError to smaller size of memory.

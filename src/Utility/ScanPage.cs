@@ -280,7 +280,7 @@ namespace ScanCRNet.Utility
             {
                 // File and compression types depend on the bit depth and samples per pixel of each
                 // side.
-                if (ScanUtility.GetScanMode(ceiimg.lBps, ceiimg.lSpp) == "binary")
+                if (ScanUtility.GetScanMode(ceiimg.lBps, ceiimg.lSpp) == ScanUtility.ModeType.binary)
                 {
                     fileInfo.nFileType = Csd.IMGTYPE.TIFF;
                     fileInfo.nCompType = Csd.COMP.MMR;

@@ -77,15 +77,6 @@ namespace ScanCRNet.Utility
         }
 
         /// <summary>
-        /// These type codes are recorded in fileType and passed back to Csd.LoadImage. They match
-        /// the constants in ScanPage.
-        /// </summary>
-        private const int BinaryFileType = 1;
-        private const int BinaryCompType = 3;
-        private const int OtherFileType = 2;
-        private const int OtherCompType = 4;
-
-        /// <summary>
         /// This flag is true only between a successful SaveToTemp and DeleteTemp. tempFileNm and
         /// fileType are meaningful only while it is true.
         /// </summary>
@@ -214,15 +205,15 @@ namespace ScanCRNet.Utility
                 CEIIMAGEFILEINFO ceiimagefileinfo;
                 ceiimagefileinfo = new CEIIMAGEFILEINFO();
                 ceiimagefileinfo.cbSize = (IntPtr)Marshal.SizeOf(ceiimagefileinfo);
-                if (ScanUtility.GetScanMode(this._ceiImg.lBps, this._ceiImg.lSpp) == "binary")
+                if (ScanUtility.GetScanMode(this._ceiImg.lBps, this._ceiImg.lSpp) == ScanUtility.ModeType.binary)
                 {
-                    ceiimagefileinfo.nCompType = BinaryCompType;
-                    ceiimagefileinfo.nFileType = BinaryFileType;
+                    ceiimagefileinfo.nCompType = Csd.COMP.MMR;
+                    ceiimagefileinfo.nFileType = Csd.IMGTYPE.TIFF;
                 }
                 else
                 {
-                    ceiimagefileinfo.nCompType = OtherCompType;
-                    ceiimagefileinfo.nFileType = OtherFileType;
+                    ceiimagefileinfo.nCompType = Csd.COMP.JPEG;
+                    ceiimagefileinfo.nFileType = Csd.IMGTYPE.JPEG;
                 }
                 ceiimagefileinfo.nJpegQuality = 75;
                 ceiimagefileinfo.nPage = -1;
