@@ -34,15 +34,15 @@ namespace ScanCRNet.Utility
         /// </summary>
         public static ScannerInfo GetScannerInfo()
         {
-            StringBuilder scannerdNm = new StringBuilder(65);
+            StringBuilder scannerNm = new StringBuilder(65);
             ScannerInfo scannerInfo = new ScannerInfo();
-            Csd.GetScannerInfo(scannerdNm);
+            Csd.GetScannerInfo(scannerNm);
 
-            scannerInfo.Name = scannerdNm.ToString();
+            scannerInfo.Name = scannerNm.ToString();
             string firmInfo = string.Empty;
-            // Parameter 194 is read as a string into FirmwareInfo; its return code is ignored, so
-            // a failed read leaves the empty string.
-            Csd.ParGet(194, ref firmInfo);
+            // The inquiry text is read into FirmwareInfo; its return code is ignored, so a failed
+            // read leaves the empty string.
+            Csd.ParGet(CSDP.GET_INQUIRY, ref firmInfo);
             scannerInfo.FirmwareInfo = firmInfo;
 
             return scannerInfo;
@@ -143,15 +143,15 @@ namespace ScanCRNet.Utility
         public static int GetScanMode()
         {
             int resParam = -1;
-            // Parameter 22 is read into resParam; -1 is returned if the call leaves it untouched.
-            Csd.ParGet(22, ref resParam);
+            // The mode is read into resParam; -1 is returned if the call leaves it untouched.
+            Csd.ParGet(CSDP.MODE, ref resParam);
 
             return resParam;
         }
 
         /// <summary>
-        /// Reads four image quality parameters. Their return codes are kept in locals but never
-        /// checked, so a field stays -1 whenever the call leaves it untouched.
+        /// Reads four image quality parameters. Their return codes are not checked, so a field
+        /// stays -1 whenever the call leaves it untouched.
         /// </summary>
         public static IQAINFO GetIQAInfo()
         {
@@ -160,19 +160,19 @@ namespace ScanCRNet.Utility
 
             //適正画像濃度比　結果（パラメータGET）
             int brightnessResult = -1;
-            int retCode = Csd.ParGet(356, ref brightnessResult);
+            Csd.ParGet(CSDP.IQA_BRIGHTNESS_RESULT, ref brightnessResult);
             iqaInfo.brightnessResult = brightnessResult;
             //適正画像濃度比　値（パラメータGET）
             int brightnessValue = -1;
-            int retCode1 = Csd.ParGet(357, ref brightnessValue);
+            Csd.ParGet(CSDP.IQA_BRIGHTNESS_VALUE, ref brightnessValue);
             iqaInfo.brightnessValue = brightnessValue;
             //画像ファイルデータサイズ　結果
             int fileSizeResult = -1;
-            int retCode2 = Csd.ParGet(359, ref fileSizeResult);
+            Csd.ParGet(CSDP.IQA_FILESIZE_RESULT, ref fileSizeResult);
             iqaInfo.fileSizeResult = fileSizeResult;
             //画像ファイルデータサイズ　値
             int fileSizeValue = -1;
-            int retCode3 = Csd.ParGet(360, ref fileSizeValue);
+            Csd.ParGet(CSDP.IQA_FILESIZE_VALUE, ref fileSizeValue);
             iqaInfo.fileSizeValue = fileSizeValue;
 
             return iqaInfo;
