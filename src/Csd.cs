@@ -350,7 +350,7 @@ namespace ScanCRNet
                 }
 
                 // Compress using CrorError to smaller size of memory.
-                int result = CompImage(ref img, ref file);
+                CompImage(ref img, ref file);
                 // Finally use Image type and change image data to raster. Then use image for .NET.
                 scannedImage = ImageControl.ToImage(img);
                 // The Image holds its own copy, so the driver's buffer is released here.
