@@ -525,7 +525,7 @@ namespace ScanCRNet.Base
         /// </summary>
         /// <returns>System.Int32.</returns>
         [DllImport(m_szLibPath, EntryPoint = "CsdCountOnly")]
-        private static extern int CountOnly_();
+        private static extern int CountOnly();
 
         /// <summary>
         /// Counts the only start.

@@ -127,7 +127,7 @@ namespace ScanCRNet.Utility
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-        } // InitializeComponet 
+        } // InitializeComponent 
 
         #endregion
 
@@ -190,11 +190,11 @@ namespace ScanCRNet.Utility
         /// OnPageComp is raised directly on the worker thread, not marshalled. Handlers must not
         /// touch controls without Invoke.
         /// </summary>
-        private void OnPageCompeted(OnPageEventArgs e) 
+        private void OnPageCompleted(OnPageEventArgs e) 
         {
             if (this.OnPageComp != null)
                 this.OnPageComp(this, e);
-        } // OnPageCompeted
+        } // OnPageCompleted
 
         /// <summary>
         /// Cancellation is not supported, so canceled is always false.
@@ -339,7 +339,7 @@ namespace ScanCRNet.Utility
                     eArgs.Pair = scanPagePair;
                     // This fires synchronously for every side. A duplex item raises it twice with
                     // the same pair, the first time without ItemBack.
-                    OnPageCompeted(eArgs);
+                    OnPageCompleted(eArgs);
                 }
 
 
